@@ -347,8 +347,8 @@ namespace OutilAuditOPC
       
 		/// <summary>
 		/// Creates an active group named "GrpLecture" with a 500 ms update rate. It then builds one
-		/// item definition per listed OPC item, using the list index as the client handle. Each
-		/// call adds another group to the server.
+		/// item definition per listed OPC item, using the list index as the client handle, and adds
+		/// the items to the group. Each call adds another group to the server.
 		/// </summary>
 		public void ajoutItemsGroup() 
 		{
@@ -361,6 +361,7 @@ namespace OutilAuditOPC
             {
                 itemDefs[i] = new OPCItemDef(LBItemsOPC.Items[i].ToString(), true, i, System.Runtime.InteropServices.VarEnum.VT_EMPTY);
             }
+            _Grp.AddItems(itemDefs, out results);
 		}
 	#endregion
         #region Methodes Privees
