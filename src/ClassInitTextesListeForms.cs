@@ -27,11 +27,7 @@ namespace ClassLibraryOutilsUtiles
         //!< Texts of one form. A form that the file lacks gives its name as caption and every key as text.
         public ClassTextesForm TextesForm(string nomForm)
         {
-            if (_Textes.DocumentElement != null)
-                foreach (XmlNode node in _Textes.DocumentElement.ChildNodes)
-                    if (node.Name == "Form" && node.Attributes["Nom"] != null && node.Attributes["Nom"].Value == nomForm)
-                        return new ClassTextesForm(nomForm, node);
-            return new ClassTextesForm(nomForm, null);
+            return new ClassTextesForm(nomForm, ClassTextesForm.Noeud(_Textes.DocumentElement, "Form", nomForm));
         }
     }
 
@@ -75,11 +71,18 @@ namespace ClassLibraryOutilsUtiles
         //!< A text that the file lacks comes back as its key.
         private string Texte(string type, string nom)
         {
-            if (_Form != null)
-                foreach (XmlNode node in _Form.ChildNodes)
+            XmlNode node = Noeud(_Form, type, nom);
+            return node != null ? node.InnerText : nom;
+        }
+
+        //!< The child of parent of that type whose Nom attribute is nom, or null.
+        internal static XmlNode Noeud(XmlNode parent, string type, string nom)
+        {
+            if (parent != null)
+                foreach (XmlNode node in parent.ChildNodes)
                     if (node.Name == type && node.Attributes["Nom"] != null && node.Attributes["Nom"].Value == nom)
-                        return node.InnerText;
-            return nom;
+                        return node;
+            return null;
         }
     }
 }

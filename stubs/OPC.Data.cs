@@ -30,8 +30,11 @@ namespace OPC.Data
                 throw new COMException("Serveur OPC " + progId + " introuvable", unchecked((int)0xC0040011));
             _Items = new ArrayList();
             foreach (string ligne in File.ReadAllLines(fichier))
-                if (ligne.Trim() != "")
-                    _Items.Add(ligne.Trim());
+            {
+                string item = ligne.Trim();
+                if (item != "")
+                    _Items.Add(item);
+            }
         }
 
         public void Disconnect()

@@ -3,7 +3,6 @@
 // calls. The .xls workbook is read by the ExcelDataReader package; sheets are named "<sheet>$" and,
 // as Jet does by default (HDR=Yes), the first row of a sheet gives its column names.
 using System;
-using System.Collections.Generic;
 using System.Data.Common;
 using System.IO;
 using ExcelDataReader;
