@@ -143,9 +143,6 @@ namespace OutilAuditOPC
         {
             XmlDocument objXML = new XmlDocument();
             objXML.XmlResolver = null;
-            // Valeurs par défaut
-            _AdrIP = "127.0.0.1";
-            _RootIHMP = @"\\127.0.0.1\IHMP\XmlData\";
 
             try
             {

@@ -249,11 +249,14 @@ namespace OutilAuditOPC.Tests
         {
             string avec = Path.Combine(_Dossier, "Avec.xml");
             string sans = Path.Combine(_Dossier, "Sans.xml");
-            File.WriteAllText(avec, "<Params><Prefixe>P</Prefixe><NomFeuilleExcel>Feuil1</NomFeuilleExcel></Params>");
+            File.WriteAllText(avec, "<Params><AdrIP>10.1.2.3</AdrIP><RootIHMP>Groupes</RootIHMP><NomFeuilleExcel>Feuil1</NomFeuilleExcel></Params>");
             File.WriteAllText(sans, "<Params><Prefixe>P</Prefixe></Params>");
 
-            new CLConfig(avec).SauvegardeFeuilleExcel("Predispo2");
+            CLConfig config = new CLConfig(avec);
+            config.SauvegardeFeuilleExcel("Predispo2");
             new CLConfig(sans).SauvegardeFeuilleExcel("Predispo2");
+            Assert.Equal("10.1.2.3", config.AdrIP);
+            Assert.Equal("Groupes", config.PathIHMP);
 
             XmlDocument doc = new XmlDocument();
             doc.Load(avec);
