@@ -280,6 +280,8 @@ namespace OutilAuditOPC
 		/// </summary>
 		public bool Connect() 
 		{
+			if ( _Server != null ) _Server.Disconnect();
+			_Grp = null;
 			_Server = new OPC.Data.OpcServer();         
 			try 
 			{
@@ -348,10 +350,12 @@ namespace OutilAuditOPC
 		/// <summary>
 		/// Creates an active group named "GrpLecture" with a 500 ms update rate. It then builds one
 		/// item definition per listed OPC item, using the list index as the client handle, and adds
-		/// the items to the group. Each call adds another group to the server.
+		/// the items to the group. The group of the previous call is removed first, as the server
+		/// refuses a second group of the same name.
 		/// </summary>
 		public void ajoutItemsGroup() 
 		{
+            if (_Grp != null) _Grp.Remove(false);
             _Grp = _Server.AddGroup("GrpLecture", true, 500);
 
             OPCItemDef[] itemDefs = new OPCItemDef[LBItemsOPC.Items.Count];

@@ -20,6 +20,7 @@ namespace OPC.Data
     public class OpcServer
     {
         private ArrayList _Items;
+        private ArrayList _Groupes = new ArrayList();
 
         public void Connect(string progId)
         {
@@ -37,9 +38,11 @@ namespace OPC.Data
             }
         }
 
+        //!< The client's groups go with the connection.
         public void Disconnect()
         {
             _Items = null;
+            _Groupes.Clear();
         }
 
         public void Browse(OPC.Data.Interface.OPCBROWSETYPE type, out ArrayList items)
@@ -47,9 +50,20 @@ namespace OPC.Data
             items = new ArrayList(Connected());
         }
 
+        //!< A name that one of the client's groups holds already is refused with OPC_E_DUPLICATENAME.
         public OpcGroup AddGroup(string name, bool active, int updateRate)
         {
-            return new OpcGroup(name, Connected());
+            ArrayList items = Connected();
+            if (_Groupes.Contains(name))
+                throw new COMException("Groupe " + name + " déjà présent", unchecked((int)0xC004000C));
+            _Groupes.Add(name);
+            return new OpcGroup(this, name, items);
+        }
+
+        internal void RemoveGroup(string name)
+        {
+            Connected();
+            _Groupes.Remove(name);
         }
 
         private ArrayList Connected()
@@ -62,10 +76,12 @@ namespace OPC.Data
 
     public class OpcGroup
     {
+        private OpcServer _Serveur;
         private ArrayList _ItemsServeur;
 
-        internal OpcGroup(string name, ArrayList itemsServeur)
+        internal OpcGroup(OpcServer serveur, string name, ArrayList itemsServeur)
         {
+            _Serveur = serveur;
             Name = name;
             _ItemsServeur = itemsServeur;
             Items = new ArrayList();
@@ -75,6 +91,11 @@ namespace OPC.Data
 
         //!< The item IDs that the group holds.
         public ArrayList Items { get; private set; }
+
+        public void Remove(bool force)
+        {
+            _Serveur.RemoveGroup(Name);
+        }
 
         //!< An item that the server's address space lacks is refused with OPC_E_UNKNOWNITEMID.
         public void AddItems(OPCItemDef[] defs, out OPCItemResult[] results)

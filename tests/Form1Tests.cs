@@ -155,6 +155,11 @@ namespace OutilAuditOPC.Tests
                 OPC.Data.OpcGroup groupe = Champ<OPC.Data.OpcGroup>(form, "_Grp");
                 Assert.Equal("GrpLecture", groupe.Name);
                 Assert.Equal(items, groupe.Items.Cast<string>().ToArray());
+
+                // A second browse on the same connection replaces the group.
+                Clic(form, "PB_Browser");
+                Assert.Equal(Cursors.Arrow, form.Cursor);
+                Assert.NotSame(groupe, Champ<OPC.Data.OpcGroup>(form, "_Grp"));
             }
         }
 
