@@ -153,8 +153,8 @@ namespace OutilAuditOPC
 
         void ChargementFichierPredispoSmploc(object sender, EventArgs e)
         {            
-            // The handler is added on every click, so after n clicks ChargementFeuilles runs n
-            // times for one file.
+            // The handler is taken off before it is added, so ChargementFeuilles runs once a file.
+            _Ofd.FileOk -= new System.ComponentModel.CancelEventHandler(ChargementFeuilles);
             _Ofd.FileOk += new System.ComponentModel.CancelEventHandler(ChargementFeuilles);
             _Ofd.AddExtension = true;
             _Ofd.DefaultExt = "xls";
@@ -185,7 +185,7 @@ namespace OutilAuditOPC
             // The path is read again from the dialog, so the file used is always the last one
             // chosen there.
             _fichierPredispo = _Ofd.FileName;
-            OleDbConnection excelCon;
+            OleDbConnection excelCon = null;
             OleDbDataAdapter da;
             DataSet ds = new DataSet();
             try
@@ -219,6 +219,7 @@ namespace OutilAuditOPC
             }
             catch (Exception)
             {
+                if (excelCon != null) excelCon.Close();
             }    
         }
         private void TraitementEcart(object sender, EventArgs e)
