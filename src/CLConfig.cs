@@ -25,8 +25,7 @@ namespace OutilAuditOPC
         public string PathIHMP
         {
             get {
-                string curIP=_RootIHMP;
-                return curIP; 
+                return _RootIHMP; 
             }
         }
 
@@ -34,8 +33,7 @@ namespace OutilAuditOPC
         {
             get
             {
-                string curPathExport = _PathExport;
-                return curPathExport;
+                return _PathExport;
             }
 
 
@@ -44,8 +42,7 @@ namespace OutilAuditOPC
         public string AdrIP
         {
             get {
-                 string curAdrIP = _AdrIP;
-                return curAdrIP; 
+                return _AdrIP; 
             }
         }
 
@@ -131,7 +128,7 @@ namespace OutilAuditOPC
 				{
 					// After a load failure, the defaults above stay in effect and any values read
 					// before the error are kept.
-					string message = "PB Lecture " + _FichierDemarrage + "\n" + ex.Message; ;
+					string message = "PB Lecture " + _FichierDemarrage + "\n" + ex.Message;
 					MessageBox.Show(message);
 				}
         
