@@ -54,7 +54,7 @@ namespace OutilAuditOPC
             catch (Exception exp2)
             {
                 // Write errors are shown to the user and never thrown to the caller.
-                System.Windows.Forms.MessageBox.Show(exp2.Message.ToString(), "ClassWriteFile.writeFile", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
+                System.Windows.Forms.MessageBox.Show(exp2.Message, "ClassWriteFile.writeFile", System.Windows.Forms.MessageBoxButtons.OK, System.Windows.Forms.MessageBoxIcon.Hand);
             }
 
         }

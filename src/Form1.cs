@@ -242,7 +242,7 @@ namespace OutilAuditOPC
             {
                 Close();
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
                 Close();
             }
@@ -326,7 +326,6 @@ namespace OutilAuditOPC
             ClassWriteFile ExportDiffSmploc = new ClassWriteFile(_ConfigAppli.PathExport, "Diff_OPC_PredispoSmploc");
             // Each list goes to its own export file under PathExport. The collector export writes
             // _StrgVdcs, which is the same content as LBItemsColDO.
-            int[] PhysicalValuesOPC = new int[LBItemsOPC.Items.Count];
             this.Cursor = Cursors.WaitCursor;
             foreach (string ItemOPC in LBItemsOPC.Items)
             {
@@ -361,7 +360,6 @@ namespace OutilAuditOPC
 
             OPCItemDef[] itemDefs = new OPCItemDef[LBItemsOPC.Items.Count];
             OPCItemResult[] results;
-            int ihm = 0;
             for (int i = 0; i < LBItemsOPC.Items.Count; i++) //j'ajoute la variable de handle
             {
                 itemDefs[i] = new OPCItemDef(LBItemsOPC.Items[i].ToString(), true, i, System.Runtime.InteropServices.VarEnum.VT_EMPTY);
@@ -376,12 +374,12 @@ namespace OutilAuditOPC
             try
             {
                 //Objet:initialisation du serveur ColdDO
-                _ServeurDC = new Milavik.Collecteur.WrapperDC(_ConfigAppli.PathIHMP, (System.IO.StringWriter)_OutputString,_ConfigAppli.AdrIP);
+                _ServeurDC = new Milavik.Collecteur.WrapperDC(_ConfigAppli.PathIHMP, _OutputString,_ConfigAppli.AdrIP);
                 _OutputString = new ClassOutputString(_FicLog, this.Text);
-                _ServeurDC.TextOut = (System.IO.StringWriter)_OutputString;
+                _ServeurDC.TextOut = _OutputString;
                 //Objet:initialisation du client ColdDO.
                 _ClientDC = new Milavik.Collecteur.ClientDC( new Milavik.Collecteur.Diagnostic("OutilAnimColDO",
-                         "", (System.IO.StringWriter)_OutputString), _ServeurDC, "Outil Anim ColDO");
+                         "", _OutputString), _ServeurDC, "Outil Anim ColDO");
                 if (_ServeurDC.CommError)
                     lb_EtatConnexionColDO.BackColor = System.Drawing.Color.Red;
                 else
@@ -390,7 +388,7 @@ namespace OutilAuditOPC
             }
             catch (Exception ex)
             {
-                _FicLog.writeFile(ex.Message.ToString(), "fInitComDC");
+                _FicLog.writeFile(ex.Message, "fInitComDC");
                 return -1;
             }
         }
@@ -408,7 +406,7 @@ namespace OutilAuditOPC
             AssemblyName aName = Ass.GetName();
 
             int lenAssName = (aName.CodeBase.Length - aName.Name.Length) - 4;
-            String path = aName.CodeBase.ToString();
+            String path = aName.CodeBase;
             char[] PathARI = new char[lenAssName];
             path.CopyTo(0, PathARI, 0, lenAssName);
 
@@ -433,7 +431,6 @@ namespace OutilAuditOPC
             ArrayList ArrtGrpes = null;
             ArrayList ArrtVdcs = null;
             string VdcName;
-            System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.CurrentCulture;            
             try
             {
                 {
@@ -458,7 +455,7 @@ namespace OutilAuditOPC
             }
             catch (Exception ex)
             {
-                _FicLog.writeFile(ex.Message.ToString(), "fChargementVdc");
+                _FicLog.writeFile(ex.Message, "fChargementVdc");
                 return -1;
             }
         }
@@ -537,8 +534,6 @@ namespace OutilAuditOPC
         }
 		private void fExtractionItemsOPC()
 		{
-            System.Globalization.CultureInfo culture = System.Globalization.CultureInfo.CurrentCulture;
-            ArrayList RootBrowse;
 			try 
 			{
                 if (_Server != null)
@@ -561,7 +556,7 @@ namespace OutilAuditOPC
 			} 
 			catch ( System.Exception ex ) 
 			{
-				label1.Text = ex.Message.ToString();
+				label1.Text = ex.Message;
 			}
 		}
 
@@ -643,20 +638,20 @@ namespace OutilAuditOPC
                 {
                     if (ClassTraitementTextes.StringIsExist("$",excelSheets[o]) == false)
                     {
-                        CB_FeuilleExcel.Items.Add(excelSheets[o].ToString());
+                        CB_FeuilleExcel.Items.Add(excelSheets[o]);
                     }
                 }
                 for (int o = 0; o < excelSheets.Length; o++)
                 {
                     if (ClassTraitementTextes.StringIsExist("$", excelSheets[o]) == true)
                     {
-                        if(CB_FeuilleExcel.Items.Contains(excelSheets[o].ToString().Substring(0,excelSheets[o].ToString().Length-1))==false)
-                            CB_FeuilleExcel.Items.Add(excelSheets[o].ToString().Substring(0, excelSheets[o].ToString().Length - 1));
+                        if(CB_FeuilleExcel.Items.Contains(excelSheets[o].Substring(0,excelSheets[o].Length-1))==false)
+                            CB_FeuilleExcel.Items.Add(excelSheets[o].Substring(0, excelSheets[o].Length - 1));
                     }
                 }
                 return excelSheets;
             }
-            catch (Exception ex)
+            catch (Exception)
             {
                     return null;
             }
