@@ -470,14 +470,14 @@ namespace OutilAuditOPC
         private string fExtractionVdcItemOPC(string VdcName)
         {
             string DelimiterSource = "<<Source>>";
-            int lenItems = DelimiterSource.Length;
+            int lenDelimiter = DelimiterSource.Length;
             int Increment;
-            if (VdcName.Length <= lenItems)
+            if (VdcName.Length <= lenDelimiter)
                 return VdcName;
             for (Increment = 0; Increment <= VdcName.Length - 1; Increment++)
-                if (Increment + lenItems > VdcName.Length)
+                if (Increment + lenDelimiter > VdcName.Length)
                     return VdcName;
-                else if (VdcName.Substring(Increment, lenItems) == DelimiterSource)
+                else if (VdcName.Substring(Increment, lenDelimiter) == DelimiterSource)
                         return VdcName.Substring(0, Increment);
             return VdcName;
         }
@@ -545,8 +545,8 @@ namespace OutilAuditOPC
                     if (_ListeBrowserOPC != null)
                     {
                         LBItemsOPC.Items.Clear();
-                        foreach (object branch in _ListeBrowserOPC)
-                            LBItemsOPC.Items.Add(branch.ToString());
+                        foreach (object item in _ListeBrowserOPC)
+                            LBItemsOPC.Items.Add(item.ToString());
                     }
                     // On ajoute aussi les items dans le groupe
                     this.ajoutItemsGroup();
